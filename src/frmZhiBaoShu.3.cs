@@ -10,13 +10,11 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
     using Core.IxvoZa.Client.Zlgl.Zbs.TqJL;
     using Core.Mes.ClientFrameWork;
     using Core.TelreNex.Client.ZLGL.Common;
-    using Excel = Microsoft.Office.Interop.Excel;
     using Infragistics.Win;
     using Infragistics.Win.UltraWinEditors;
     using Infragistics.Win.UltraWinGrid;
     using Infragistics.Win.UltraWinGrid.ExcelExport;
     using PO.XLS;
-    using PT.Common.ExcelOperator;
 
     public partial class frmZhiBaoShu : frmStyleBase
     {
