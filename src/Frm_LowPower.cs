@@ -157,6 +157,63 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
         }
 
         /// <summary>
+        /// Stores the record of the edit area as the valid one of its line, heat number and test
+        /// count, with the file named in txt_Pic when it names one, then shows the list again.
+        /// </summary>
+        private void Add()
+        {
+            try
+            {
+                if (this.ult_CX.Value == null)
+                {
+                    MessageBox.Show("请选择产线！");
+                    this.ult_CX.Focus();
+                    return;
+                }
+                if (this.txt_Heatno.Text.Trim() == "")
+                {
+                    MessageBox.Show("请输入炉号！");
+                    this.txt_Heatno.Focus();
+                    return;
+                }
+                if (this.txt_TestN.Text.Trim() == "")
+                {
+                    MessageBox.Show("请输入试样次数！");
+                    this.txt_TestN.Focus();
+                    return;
+                }
+                if (this.txt_TestResult.Text.Trim() == "")
+                {
+                    MessageBox.Show("请输入试样结果！");
+                    this.txt_TestResult.Focus();
+                    return;
+                }
+                byte[] buffer = null;
+                string strDescribe = this.txt_Pic.Text.Trim();
+                if (File.Exists(this.txt_Pic.Text.Trim()))
+                {
+                    buffer = File.ReadAllBytes(this.txt_Pic.Text.Trim());
+                    strDescribe = this.strSafeFileName;
+                }
+                string errMsg = "";
+                object obj = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation2", "Core.IxvoZa.Server.ZLGL.ZBS", "AddLowPower", new object[] { this.ult_CX.Value.ToString(), this.txt_Heatno.Text.Trim(), this.txt_TestN.Text.Trim(), this.txt_TestResult.Text.Trim(), buffer, strDescribe, this.txt_Remark.Text.Trim(), Environment.UserName }, ref errMsg);
+                if (errMsg == "" && obj != null)
+                {
+                    this.Query();
+                    MessageBox.Show("操作完成！");
+                }
+                else
+                {
+                    MessageBox.Show("操作失败！");
+                }
+            }
+            catch (Exception exception1)
+            {
+                MessageBox.Show(exception1.Message);
+            }
+        }
+
+        /// <summary>
         /// Writes the active row's stored attachment to a file the user picks, then opens that file
         /// with its associated program.
         /// </summary>

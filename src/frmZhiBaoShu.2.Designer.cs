@@ -746,6 +746,7 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
 			this.ulgridFHD.Size = new System.Drawing.Size(1232, 232);
 			this.ulgridFHD.TabIndex = 14;
 			this.ulgridFHD.AfterRowActivate += new System.EventHandler(this.ulgridFHD_AfterRowActivate);
+			this.ulgridFHD.BeforeRowDeactivate += new System.ComponentModel.CancelEventHandler(this.ulgridFHD_BeforeRowDeactivate);
 			ultraDataBand2.Columns.AddRange(new object[] {
 						ultraDataColumn26,
 						ultraDataColumn27,
@@ -1387,6 +1388,7 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
 			this.ultraExpandableGroupBox3.TabIndex = 0;
 			this.ultraExpandableGroupBox3.Text = "备注及特殊要求_";
 			this.ultraExpandableGroupBox3.VerticalTextOrientation = Infragistics.Win.Misc.GroupBoxVerticalTextOrientation.Vertical90;
+			this.ultraExpandableGroupBox3.ExpandedStateChanged += new System.EventHandler(this.ultraExpandableGroupBox3_ExpandedStateChanged);
 			// 
 			// ultraExpandableGroupBoxPanel3
 			// 

@@ -88,7 +88,7 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
             //根据产线判断，显中文界面
             if (_sPL == "GX2" || _sPL == "GX1")
             {
-                this.ulgridFHD.DisplayLayout.Bands[1].Columns["PLY"].Header.Caption = "直径";
+                this.ulgridFHD.DisplayLayout.Bands[1].Columns["THICK"].Header.Caption = "直径";
                 this.ulgridFHD.DisplayLayout.Bands[0].Columns["VISITSCAR"].Hidden = true;
                 this.ulgridFHD.DisplayLayout.Bands[0].Columns["FIXSIZE"].Hidden = true;
             }
@@ -361,82 +361,9 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                 }
 
                 strMemoInXls = this.ultxtMemoInXls.Text.Trim();
-                if (this.ultxtMemo.Text != "")
-                {
-                    if (strMemoInXls == "")
-                    {
-                        this.ultxtMemoInXls.Focus();
-                        MessageBox.Show("请输入备注在Excel表格中的列行！");
-                        return;
-                    }
+                if (!checkMemoInXls(strMemoInXls))
+                    return;
 
-                    bool boIsInvalidate = false;
-                    int charPosition = 0;
-                    for (int i = 0; i < strMemoInXls.Length; i++)
-                    {
-                        char ch_L = strMemoInXls[i];
-
-                        if (ch_L <= '9' && ch_L >= '0')
-                        {
-                            charPosition = i;
-                            break;
-                        }
-                        else if (ch_L <= 'Z' && ch_L >= 'A')
-                        {
-
-                        }
-                        else
-                        {
-                            boIsInvalidate = true;
-                            break;
-                        }
-                    }
-
-                    if (boIsInvalidate == true)
-                    {
-                        this.ultxtMemoInXls.Focus();
-                        MessageBox.Show("请输入正确的列行！");
-                        return;
-                    }
-
-                    if (charPosition > 2)
-                    {
-                        this.ultxtMemoInXls.Focus();
-                        MessageBox.Show("列的值不能超过两位！");
-                        return;
-                    }
-
-                    if (charPosition == 2)
-                    {
-                        if (strMemoInXls[0] == 'I' && strMemoInXls[1] > 'V' ||
-                            strMemoInXls[0] > 'I')
-                        {
-                            this.ultxtMemoInXls.Focus();
-                            MessageBox.Show("列的值不能超过Excel的最大列数！");
-                            return;
-                        }
-                    }
-                    else if (charPosition == 0)
-                    {
-                        this.ultxtMemoInXls.Focus();
-                        MessageBox.Show("必须指定列的值！");
-                        return;
-                    }
-
-                    if (!Globals.IsInt32(strMemoInXls.Substring(charPosition)))
-                    {
-                        this.ultxtMemoInXls.Focus();
-                        MessageBox.Show("行的值不正确！");
-                        return;
-                    }
-
-                    if (int.Parse(strMemoInXls.Substring(charPosition)) > 1000)
-                    {
-                        this.ultxtMemoInXls.Focus();
-                        MessageBox.Show("行的值不可超过1000！");
-                        return;
-                    }
-                }
                 sDes = this.ultxtDescription.Text.Trim();
                 sTemplateNo = this.ulcmbZBSMB.Text;
                 sMemo = this.ultxtMemo.Text.Trim();
@@ -482,6 +409,194 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                 }
             }
             catch(Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        //检查备注在Excel表格中的列行
+        private bool checkMemoInXls(string strMemoInXls)
+        {
+            if (this.ultxtMemo.Text != "")
+            {
+                if (strMemoInXls == "")
+                {
+                    this.ultxtMemoInXls.Focus();
+                    MessageBox.Show("请输入备注在Excel表格中的列行！");
+                    return false;
+                }
+
+                bool boIsInvalidate = false;
+                int charPosition = 0;
+                for (int i = 0; i < strMemoInXls.Length; i++)
+                {
+                    char ch_L = strMemoInXls[i];
+
+                    if (ch_L <= '9' && ch_L >= '0')
+                    {
+                        charPosition = i;
+                        break;
+                    }
+                    else if (ch_L <= 'Z' && ch_L >= 'A')
+                    {
+
+                    }
+                    else
+                    {
+                        boIsInvalidate = true;
+                        break;
+                    }
+                }
+
+                if (boIsInvalidate == true)
+                {
+                    this.ultxtMemoInXls.Focus();
+                    MessageBox.Show("请输入正确的列行！");
+                    return false;
+                }
+
+                if (charPosition > 2)
+                {
+                    this.ultxtMemoInXls.Focus();
+                    MessageBox.Show("列的值不能超过两位！");
+                    return false;
+                }
+
+                if (charPosition == 2)
+                {
+                    if (strMemoInXls[0] == 'I' && strMemoInXls[1] > 'V' ||
+                        strMemoInXls[0] > 'I')
+                    {
+                        this.ultxtMemoInXls.Focus();
+                        MessageBox.Show("列的值不能超过Excel的最大列数！");
+                        return false;
+                    }
+                }
+                else if (charPosition == 0)
+                {
+                    this.ultxtMemoInXls.Focus();
+                    MessageBox.Show("必须指定列的值！");
+                    return false;
+                }
+
+                if (!Globals.IsInt32(strMemoInXls.Substring(charPosition)))
+                {
+                    this.ultxtMemoInXls.Focus();
+                    MessageBox.Show("行的值不正确！");
+                    return false;
+                }
+
+                if (int.Parse(strMemoInXls.Substring(charPosition)) > 1000)
+                {
+                    this.ultxtMemoInXls.Focus();
+                    MessageBox.Show("行的值不可超过1000！");
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        //增加质保书
+        private void addZBS_NEW()
+        {
+            try
+            {
+                if (this.sSendID == "")
+                {
+                    MessageBox.Show("请选择需要形成质保书的发货单！");
+                    return;
+                }
+
+                if (this.ulcmbZBSMB.Text == "")
+                {
+                    this.ulcmbZBSMB.Focus();
+                    MessageBox.Show("请选择质保书模板！");
+                    return;
+                }
+
+                string strMemoInXls = this.ultxtMemoInXls.Text.Trim();
+                if (!checkMemoInXls(strMemoInXls))
+                    return;
+
+                string vRet = "";
+                object o = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation2",
+                    "Core.IxvoZa.Server.ZLGL.ZBS", "addZBS",
+                    new object[] { _sPL, sSendID, this.ulcmbZBSMB.Text, this.ultxtDescription.Text.Trim(), this.ultxtMemo.Text.Trim(), strMemoInXls }, ref vRet);
+
+                if (vRet == "" && o != null)
+                {
+                    QueryGrid1Data();
+                    for (int i = 0; i < this.ultraGrid1.Rows.Count; i++)
+                    {
+                        if (this.ultraGrid1.Rows[i].Cells["ZBS_BH"].Text == o.ToString())
+                            this.ultraGrid1.ActiveRow = this.ultraGrid1.Rows[i];
+                    }
+                    this.ultxtZBSBH.Text = o.ToString();
+                    MessageBox.Show("操作完成！");
+                }
+                else
+                {
+                    MessageBox.Show("操作失败！");
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        //废除质保书
+        private void delZBS()
+        {
+            try
+            {
+                if (this.ultraGrid1.Rows.Count == 0)
+                {
+                    MessageBox.Show("请选择需要废除的质保书记录！");
+                    return;
+                }
+
+                if (MessageBox.Show("您确定要废除所选定的质保书？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                {
+                    string vRet = "";
+                    object o = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation2",
+                        "Core.IxvoZa.Server.ZLGL.ZBS", "delZBS",
+                        new object[] { this.ultraGrid1.ActiveRow.Cells[0].Text }, ref vRet);
+
+                    if (vRet == "" && o != null && int.Parse(o.ToString()) == 1)
+                    {
+                        QueryGrid1Data();
+                        MessageBox.Show("操作完成！");
+                    }
+                    else
+                    {
+                        MessageBox.Show("操作失败！");
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        //质保书记录变化时，编辑区域显示该质保书
+        private void ultraGrid1_AfterRowActivate(object sender, System.EventArgs e)
+        {
+            try
+            {
+                UltraGridRow row = this.ultraGrid1.ActiveRow;
+                if (row == null)
+                    return;
+                this.ultxtZBSBH.Text = row.Cells["ZBS_BH"].Text;
+                this.ulcmbZBSMB.Text = row.Cells["TEMPLATENO"].Text;
+                this.ultxtDescription.Text = row.Cells["DESCRIPTION"].Text;
+                this.ultxtMemo.Text = row.Cells["MEMO"].Text;
+                this.ultxtMemoInXls.Text = row.Cells["MEMOINXLSCOL"].Text;
+                if (this.ultraExpandableGroupBox3.Expanded)
+                    this.GetPactDetail(row.Cells["SENDID"].Text);
+            }
+            catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
             }
