@@ -46,7 +46,7 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                     }
                 }
                 string strCommunicationError = "";
-                object obj = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation", "Core.TelreNex.Server.ZLGL.ZBS_Template", "getZBS_MB_FileBytes", new object[] { templatename }, ref  strCommunicationError);
+                object obj = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation2", "Core.IxvoZa.Server.ZLGL.ZBS_Template", "getZBS_MB_FileBytes", new object[] { templatename }, ref  strCommunicationError);
                 // A null result ends the preview without any message.
                 if (obj != null)
                 {
@@ -68,7 +68,7 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                         return;
                     }
 
-                    obj = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation", "Core.TelreNex.Server.ZLGL.ZBS", "getZBS_DetailRec", new object[] { shippingdetailrecord }, ref  strCommunicationError);
+                    obj = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation2", "Core.IxvoZa.Server.ZLGL.ZBS", "getZBS_DetailRec", new object[] { shippingdetailrecord }, ref  strCommunicationError);
                     if (obj != null)
                     {
                         System.Data.DataTable datatable = ((DataSet)obj).Tables[0];
@@ -272,8 +272,6 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                 }
                 string strCommunicationError = "";
 
-                // Printing calls the ZlOperation2 service and a different server namespace than
-                // preview does.
                 object obj = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation2", "Core.IxvoZa.Server.ZLGL.ZBS_Template", "getZBS_MB_FileBytes", new object[] { templatename }, ref  strCommunicationError);
                 // A null template result ends printing without a message.
                 if (obj != null)
