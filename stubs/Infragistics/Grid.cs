@@ -217,12 +217,14 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridColumn Column { get; }
         public ValueList ValueList { get; set; }
 
+        private bool IsUnbound => Row.DataRow == null || !Row.DataRow.Table.Columns.Contains(Column.Key);
+
         public object Value
         {
-            get { return Column.Unbound || Row.DataRow == null ? unboundValue : Row.DataRow[Column.Key]; }
+            get { return IsUnbound ? unboundValue : Row.DataRow[Column.Key]; }
             set
             {
-                if (Column.Unbound || Row.DataRow == null) unboundValue = value;
+                if (IsUnbound) unboundValue = value;
                 else Row.DataRow[Column.Key] = value ?? DBNull.Value;
                 Row.Grid.RefreshView();
             }
