@@ -46,7 +46,12 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridBand Band { get; internal set; }
         public ColumnHeader Header { get; } = new ColumnHeader();
         public RowLayoutColumnInfo RowLayoutColumnInfo { get; } = new RowLayoutColumnInfo();
-        public bool Hidden { get; set; }
+        private bool hidden;
+        public bool Hidden
+        {
+            get { return hidden; }
+            set { if (hidden != value) { hidden = value; Band?.Grid?.RefreshView(); } }
+        }
         public string Format { get; set; }
         public int Width { get; set; }
         public Activation CellActivation { get; set; }
@@ -73,6 +78,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridBand(string key, int parentIndex) { Key = key; }
         public string Key { get; }
         public int Index { get; internal set; }
+        internal UltraGridBase Grid { get; set; }
         public KeyedList<UltraGridColumn> Columns { get; } = new KeyedList<UltraGridColumn>(c => c.Key);
         public List<SummarySettings> Summaries { get; } = new List<SummarySettings>();
         public string SummaryFooterCaption { get; set; }
@@ -121,7 +127,7 @@ namespace Infragistics.Win.UltraWinGrid
         public ScrollStyle ScrollStyle { get; set; }
 
         // Band i is the designer's band keyed "Band i" (kept with its settings across data sources).
-        internal void Bind(List<IList<string>> schemas)
+        internal void Bind(List<IList<string>> schemas, UltraGridBase grid)
         {
             Bands.Clear();
             for (int i = 0; i < schemas.Count; i++)
@@ -129,6 +135,7 @@ namespace Infragistics.Win.UltraWinGrid
                 var band = BandsSerializer.Find(b => b.Key == "Band " + i);
                 if (band == null) BandsSerializer.Add(band = new UltraGridBand("Band " + i, i - 1));
                 band.Index = i;
+                band.Grid = grid;
                 band.Bind(schemas[i]);
                 Bands.Add(band);
             }
@@ -295,7 +302,7 @@ namespace Infragistics.Win.UltraWinGrid
                 schemas.Add(Keys(uds.Band));
                 if (uds.Band.ChildBands.Count > 0) schemas.Add(Keys(uds.Band.ChildBands[0]));
             }
-            DisplayLayout.Bind(schemas);
+            DisplayLayout.Bind(schemas, this);
             if (table != null)
                 foreach (DataRow r in table.Rows)
                     if (r.RowState != DataRowState.Deleted) rows.Add(new UltraGridRow(this, DisplayLayout.Bands[0], r, null, rows.Count));
@@ -323,6 +330,8 @@ namespace Infragistics.Win.UltraWinGrid
             Controls.Add(view);
             view.CellClick += (s, e) => { if (RowAt(e.RowIndex) is UltraGridRow r) ActiveRow = r; };
             view.CellDoubleClick += (s, e) => { if (RowAt(e.RowIndex) is UltraGridRow r) DoubleClickRow?.Invoke(this, new DoubleClickRowEventArgs(r)); };
+            // The view selects the clicked line index after CellClick, though the handlers may have redrawn the lines: highlight the active row again.
+            view.MouseUp += (s, e) => Highlight();
         }
 
         public event EventHandler AfterRowActivate;
@@ -382,6 +391,11 @@ namespace Infragistics.Win.UltraWinGrid
                 AddLine(null, cols1.Select(c => c.Caption), 1, n).DefaultCellStyle.BackColor = SystemColors.ControlLight;
                 foreach (var child in row.ChildRows) AddLine(child, cols1.Select(c => child.Cell(c).Text), 1, n);
             }
+            Highlight();
+        }
+
+        private void Highlight()
+        {
             view.ClearSelection();
             if (activeLine != null) activeLine.Selected = true;
         }
