@@ -54,7 +54,7 @@ namespace Core.TelreNex.Client.ZLGL.Common
             for (int i = 1; i < cols + 1; i++)
             {
                 DataGridViewTextBoxColumn col = new DataGridViewTextBoxColumn();
-                col.HeaderText = ColumnName(i);
+                col.HeaderText = ColumnName(used.Column + i - 1);
                 col.SortMode = DataGridViewColumnSortMode.NotSortable;
                 col.Width = (int)(used.Cells[1, i].ColumnWidth * 7) + 5;
                 grid.Columns.Add(col);
@@ -63,7 +63,7 @@ namespace Core.TelreNex.Client.ZLGL.Common
             for (int i2 = 1; i2 < rows + 1; i2++)
             {
                 DataGridViewRow row = grid.Rows[i2 - 1];
-                row.HeaderCell.Value = i2.ToString();
+                row.HeaderCell.Value = (used.Row + i2 - 1).ToString();
                 for (int i = 1; i < cols + 1; i++)
                 {
                     Excel.Range xlRange = used.Cells[i2, i];

@@ -148,14 +148,21 @@ namespace Excel
 
         public Range Cells => new Range(this, 0, 0, 65536, 256);
 
+        /// <summary>From the first row and column that hold a cell to the last ones; A1 alone on an empty sheet.</summary>
         public Range UsedRange
         {
             get
             {
-                int cols = 1;
-                for (int r = 0; r <= Sheet.LastRowNum; r++)
-                    cols = Math.Max(cols, Sheet.GetRow(r)?.LastCellNum ?? 0);
-                return new Range(this, 0, 0, Sheet.PhysicalNumberOfRows == 0 ? 1 : Sheet.LastRowNum + 1, cols);
+                int top = Sheet.PhysicalNumberOfRows == 0 ? 0 : Sheet.FirstRowNum, left = int.MaxValue, right = 1;
+                for (int r = top; r <= Sheet.LastRowNum; r++)
+                {
+                    IRow row = Sheet.GetRow(r);
+                    if (row == null || row.FirstCellNum < 0) continue;
+                    left = Math.Min(left, row.FirstCellNum);
+                    right = Math.Max(right, row.LastCellNum);
+                }
+                if (left >= right) left = 0;
+                return new Range(this, top, left, Math.Max(1, Sheet.LastRowNum - top + 1), right - left);
             }
         }
 
@@ -218,6 +225,9 @@ namespace Excel
         public Range Columns => new Range(ws, row, col, rows, cols, 2);
         public Range Cells => new Range(ws, row, col, rows, cols);
         public int Count => kind == 1 ? rows : kind == 2 ? cols : rows * cols;
+        /// <summary>1-based row and column of the range's first cell.</summary>
+        public int Row => row + 1;
+        public int Column => col + 1;
 
         /// <summary>1-based, counted from the range's first cell.</summary>
         public Range this[int RowIndex, int ColumnIndex] => new Range(ws, row + RowIndex - 1, col + ColumnIndex - 1, 1, 1);
