@@ -22,8 +22,8 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
         //EXCEL审核
         private void doAudit()
         {
-            // Errors outside the Excel block, such as a missing active row, end in the empty catch
-            // at the bottom without a message.
+            // Errors outside the Excel block, such as a missing active row, are shown by the catch
+            // at the bottom.
             try
             {
                 if (this.ultraGrid1.Rows.Count == 0)
@@ -134,7 +134,7 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                                     if (blnHasContainer)
                                     {
                                         intMB = 2; intStart = 4; intInter = 2;
-                                        for (int i = 3; i < intSN; i += intInter)
+                                        for (int i = 3; i < intSN + 1; i += intInter)
                                         {
                                             ((Excel.Worksheet)xlBook.Sheets[1]).Cells.Copy();
                                             ((Excel.Worksheet)xlBook.Sheets[i]).Paste();
@@ -172,6 +172,7 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                                         ((Excel.Worksheet)xlBook.Sheets[i]).PageSetup.FooterMargin = ((Excel.Worksheet)xlBook.Sheets[intMB]).PageSetup.FooterMargin;
                                         ((Excel.Worksheet)xlBook.Sheets[i]).PageSetup.CenterHorizontally = ((Excel.Worksheet)xlBook.Sheets[intMB]).PageSetup.CenterHorizontally;
                                         ((Excel.Worksheet)xlBook.Sheets[i]).PageSetup.CenterVertically = ((Excel.Worksheet)xlBook.Sheets[intMB]).PageSetup.CenterVertically;
+                                        ((Excel.Worksheet)xlBook.Sheets[i]).PageSetup.PrintArea = ((Excel.Worksheet)xlBook.Sheets[intMB]).PageSetup.PrintArea;
                                     }
                                     // The first phase only tracks template preparation; the bar is
                                     // then reset for the per-row fill.
@@ -242,14 +243,17 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                             }
                         }
                     }
+                    //关闭等待容器
+                    this.ultraToolbarsManager1.Toolbars[0].Tools["tlContainer"].SharedProps.Visible = false;
                 }
                 else
                 {
                     return;
                 }
             }
-            catch
+            catch (System.Exception e)
             {
+                MessageBox.Show(e.Message);
             }
         }
         //编辑
@@ -324,14 +328,15 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                                     int intMB = 1; int intStart = 2;
                                     if (blnHasContainer)
                                     {
-                                        // Here, unlike approval, every sheet from 3 on copies
-                                        // sheet 2, and sheet 1 keeps its own content. For example,
-                                        // intSN = 5 gives sheets 3, 4 and 5 from sheet 2.
+                                        // As in approval, the odd sheets from 3 on copy sheet 1
+                                        // and the even ones sheet 2. For example, intSN = 5 gives
+                                        // sheets 3 and 5 from sheet 1 and sheet 4 from sheet 2.
                                         intMB = 2; intStart = 3;
                                     }
 
                                     for (int i = intStart; i < intSN + 1; i++)
                                     {
+                                        if (blnHasContainer) intMB = 2 - i % 2;
                                         ((Excel.Worksheet)xlBook.Sheets[intMB]).Cells.Copy();
                                         ((Excel.Worksheet)xlBook.Sheets[i]).Paste();
                                         ((Excel.Worksheet)xlBook.Sheets[i]).PageSetup.Orientation = ((Excel.Worksheet)xlBook.Sheets[intMB]).PageSetup.Orientation;
@@ -435,8 +440,9 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                                                     // when filling.
                                                     arrSN.Add((object)j.ToString());
                                                     // NumAddress2ExcelAddress takes the column first and
-                                                    // the row second.
-                                                    arrSCR.Add((object)NumAddress2ExcelAddress(i, i2));
+                                                    // the row second; i and i2 count from the used
+                                                    // range's first cell.
+                                                    arrSCR.Add((object)NumAddress2ExcelAddress(((Excel.Worksheet)xlSheet).UsedRange.Column + i - 1, ((Excel.Worksheet)xlSheet).UsedRange.Row + i2 - 1));
                                                     arrVal.Add((object)((string)((Excel.Range)xlRange).Text).Trim());
                                                 }
                                             }

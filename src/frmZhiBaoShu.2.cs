@@ -125,7 +125,7 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                                         // This loop fills the odd sheets from sheet 1, starting at
                                         // 3 and stepping by dstroll (2). For curshippingsheetcount
                                         // = 6 it visits 3 and 5.
-                                        for (int i = 3; i < curshippingsheetcount; i = i + dstroll)
+                                        for (int i = 3; i < curshippingsheetcount + 1; i = i + dstroll)
                                         {
                                             ((Worksheet)xlWb.Sheets[1]).Cells.Copy(Missing.Value);
                                             ((Worksheet)xlWb.Sheets[i]).Paste(Missing.Value, Missing.Value);
@@ -332,7 +332,7 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                                         srcsheet = 2;
                                         dstsheet = 4;
                                         dstroll = 2;
-                                        for (int i = 3; i < curshippingsheetcount; i = i + dstroll)
+                                        for (int i = 3; i < curshippingsheetcount + 1; i = i + dstroll)
                                         {
                                             ((Worksheet)xlWb.Sheets[1]).Cells.Copy(Missing.Value);
                                             ((Worksheet)xlWb.Sheets[i]).Paste(Missing.Value, Missing.Value);
@@ -420,8 +420,9 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                 }
               
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
 
         }

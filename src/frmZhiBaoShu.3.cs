@@ -31,6 +31,7 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                 {
                     process.Kill();
                 }
+                process.Dispose();
             }
         }
 
@@ -132,14 +133,12 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
             // parent's children are collapsed. Only one band stays open as the user moves around.
             if (this.ulgridFHD.ActiveRow != null)
             {
-                if (this.ulgridFHD.ActiveRow.HasChild())
+                if (this.ulgridFHD.ActiveRow.ParentRow == null)
                 {
                     this.ulgridFHD.ActiveRow.CollapseAll();
                 }
                 else
                 {
-                    // This assumes a row without children is itself a child row, so ParentRow is
-                    // expected to be present.
                     this.ulgridFHD.ActiveRow.ParentRow.CollapseAll();
                 }
             }
@@ -229,7 +228,7 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                         // TBH. The comparison below relies on that to decide whether a match was
                         // found.
                         ztstr2 = dtable1.Rows[i]["TBH"].ToString();
-                        if (this.ulcmbZBSMB.Value.ToString() == ztstr2)
+                        if (Convert.ToString(this.ulcmbZBSMB.Value) == ztstr2)
                         {
                             label2.Text = "模板已失效";
                             label2.BackColor = System.Drawing.Color.Blue;
@@ -237,15 +236,16 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                         }
                     }
                     // No match, including an empty list, clears the expired-template flag.
-                    if (this.ulcmbZBSMB.Value.ToString() != ztstr2)
+                    if (Convert.ToString(this.ulcmbZBSMB.Value) != ztstr2)
                     {
                         label2.Text = "";
                         label2.BackColor = System.Drawing.Color.Gray;
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
 
         }

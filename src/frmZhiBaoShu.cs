@@ -131,8 +131,13 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                     if(this.ulcmbZBSMB.Rows.Count > 0)
                         this.ulcmbZBSMB.SelectedRow = this.ulcmbZBSMB.Rows[0];
                 }
+                else
+                    MessageBox.Show(vRet);
             }
-            catch { }
+            catch (System.Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
         //查询质保书记录
         private void QueryGrid1Data()
@@ -289,13 +294,13 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
             string strStandard = "";
             string sCutState = "";
 
-            if (this.ulgridFHD.ActiveRow.HasChild())
+            if (this.ulgridFHD.ActiveRow.ParentRow == null)
             {
                 //发货单粒度
                 strSign = this.ulgridFHD.ActiveRow.Cells["ZBSTEMPLET"].Text;//质保书模板
                 sSendID = this.ulgridFHD.ActiveRow.Cells[0].Text;//当前发货单号
-                this.txt_PH.Text = sSteelName = this.ulgridFHD.ActiveRow.ChildBands[0].Rows[0].Cells["STEELNAME"].Text;//当前发货单对应的钢种
-                strPH = this.ulgridFHD.ActiveRow.ChildBands[0].Rows[0].Cells["SERIALNUMBER"].Text;//当前发货单对应的批号
+                this.txt_PH.Text = sSteelName = this.ulgridFHD.ActiveRow.HasChild() ? this.ulgridFHD.ActiveRow.ChildBands[0].Rows[0].Cells["STEELNAME"].Text : "";//当前发货单对应的钢种
+                strPH = this.ulgridFHD.ActiveRow.HasChild() ? this.ulgridFHD.ActiveRow.ChildBands[0].Rows[0].Cells["SERIALNUMBER"].Text : "";//当前发货单对应的批号
                 strStandard = this.ulgridFHD.ActiveRow.Cells["STANDARDDOC"].Text;//执行标准
                 sCarNo = this.ulgridFHD.ActiveRow.Cells["CARNO"].Text;//车号
                 this.ulgridFHD.ActiveRow.ExpandAll();//活动行展开

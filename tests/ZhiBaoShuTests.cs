@@ -3,8 +3,10 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Core.IxvoZa.Client.Zlgl.Zbs;
+using Core.TelreNex.Client.ZLGL.Common;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
@@ -119,6 +121,13 @@ public class ZhiBaoShuTests : FormTest
         Assert.Equal(new[] { "Q235B", "", "HB1-00", "模板已失效" }, new[] { Text("txt_PH"), Text("textBox1"), Templates.Text, Text("label2") });
         Activate(1, "ulgridFHD");
         Assert.Equal(new[] { "Q355B", "118.420", "HB1-02", "" }, new[] { Text("txt_PH"), Text("textBox1"), Templates.Text, Text("label2") });
+        // A shipment without batches: picked, then left for another.
+        Sql("delete from send_batch where sendid = 'FH-HB1-0003' returning 1");
+        F<Button>("btnRefresh").PerformClick();
+        Activate(2, "ulgridFHD");
+        Assert.Equal(new[] { "", "HB1-00" }, new[] { Text("txt_PH"), Templates.Text });
+        Activate(1, "ulgridFHD");
+        Assert.Equal("Q355B", Text("txt_PH"));
     }
 
     [Fact]
@@ -240,6 +249,11 @@ public class ZhiBaoShuTests : FormTest
         Tool("tlbtnPreview");
         Assert.Equal(new[] { "产品质量证明书", "化学成分(%)", "产品质量证明书", "化学成分(%)", "产品质量证明书", "化学成分(%)" }, titles);
         Assert.Equal(new[] { "2/3", "2/3", "FH-HB1-0002-11", "FH-HB1-0002-11" }, pages);
+        // Five sheets: the last, odd one is a copy of sheet 1 too.
+        Sql("delete from zbs_detail where zbs_bh = 'HB1S0002' and sheetname = 6 returning 1");
+        Modal.Answer((Action<Form>)(f => titles = new[] { Cell(f, 5, "A1") }));
+        Tool("tlbtnPreview");
+        Assert.Equal(new[] { "产品质量证明书" }, titles);
     }
 
     [Fact]
@@ -253,12 +267,18 @@ public class ZhiBaoShuTests : FormTest
         string page = File.ReadAllText(Directory.GetFiles(dir).Single());
         Assert.Contains("HB1S0001", page);
         Assert.Contains("FH-HB1-0001-03", page);
+        // A two-layout certificate of five sheets prints the title of sheet 1 on sheets 1, 3 and 5.
+        Directory.Delete(dir, true);
+        Activate(1);
+        Sql("delete from zbs_detail where zbs_bh = 'HB1S0002' and sheetname = 6 returning 1");
+        Tool("tlbtnPrint");
+        Assert.Equal(3, Regex.Matches(File.ReadAllText(Directory.GetFiles(dir).Single()), "产品质量证明书").Count);
     }
 
     [Fact]
     public void Audit_refuses_an_effective_one_and_writes_the_filled_xls_and_htm()
     {
-        foreach (string f in new[] { "zbs1.xls", "zbs1.htm" }) File.Delete(Temp + f);
+        foreach (string f in new[] { "zbs1.xls", "zbs1.htm", "zbs2.xls" }) File.Delete(Temp + f);
         OpenHB1();
         Tool("tlbtnAudit");
         Assert.Equal("该质保书已经生效！", Modal.Texts.Single());
@@ -272,6 +292,10 @@ public class ZhiBaoShuTests : FormTest
             Assert.Equal("HB1S0002", book.GetSheetAt(4).GetRow(2).GetCell(1).StringCellValue);
         }
         Assert.Contains("FH-HB1-0002-14", File.ReadAllText(Temp + "zbs1.htm"));
+        Sql("delete from zbs_detail where zbs_bh = 'HB1S0002' and sheetname = 6 returning 1");
+        Tool("tlbtnAudit");
+        using (var stream = File.OpenRead(Temp + "zbs2.xls"))
+            Assert.Equal("产品质量证明书", new HSSFWorkbook(stream).GetSheetAt(4).GetRow(0).GetCell(0).StringCellValue);
     }
 
     [Fact]
@@ -279,10 +303,21 @@ public class ZhiBaoShuTests : FormTest
     {
         OpenHB1();
         Activate(1);
-        Modal.Answer((Action<Form>)(f => ((DataGridView)f.Controls.Find("grid2", true).Single())[6, 9].Value = "0.008"));
+        string title = null;
+        Modal.Answer((Action<Form>)(f => { title = Cell(f, 3, "A1"); ((DataGridView)f.Controls.Find("grid2", true).Single())[6, 9].Value = "0.008"; }));
         Tool("tlbtnEditDetial");
         Assert.Equal(new[] { "编辑", "是否保存编辑结果到质保书中？", "操作成功！" }, Modal.Texts.SkipWhile(t => t != "编辑").Take(3));
+        Assert.Equal("产品质量证明书", title);
         Assert.Equal("0.008", Detail("HB1S0002", 2, "G10"));
+        // A layout sheet whose first row is empty: its used range starts below row 1.
+        var book = new HSSFWorkbook(new MemoryStream((byte[])Value("select xls from zbs_template where tbh = 'HB1-02'")));
+        book.GetSheetAt(1).RemoveRow(book.GetSheetAt(1).GetRow(0));
+        var xls = new MemoryStream();
+        book.Write(xls);
+        Sql("update zbs_template set xls = decode('" + Convert.ToBase64String(xls.ToArray()) + "', 'base64') where tbh = 'HB1-02' returning 1");
+        Modal.Answer((Action<Form>)(f => ((Excel.Worksheet)((frmIEBrowser)f).xlWb.Sheets[2]).get_Range("G10").Value = "0.009"));
+        Tool("tlbtnEditDetial");
+        Assert.Equal("0.009", Detail("HB1S0002", 2, "G10"));
     }
 
     [Fact]
