@@ -116,13 +116,17 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                 // day.
                 str8 = this.uldtpBegin_Q.DateTime.ToString("yyyy-MM-dd") + " 00:00:00";
                 str9 = this.uldtpEnd_Q.DateTime.ToString("yyyy-MM-dd") + " 23:59:59";
-                str11 = " 1=1 AND ISVALID ='1' AND TIME_ BETWEEN TO_DATE('" + str8 + "','yyyy-MM-dd hh24:mi:ss') and TO_DATE('" + str9 + "','yyyy-MM-dd hh24:mi:ss') ";
+                str11 = " 1=1 AND ISVALID ='1' ";
+                if (this.chk_Time.Checked)
+                {
+                    str11 = str11 + "AND TIME_ BETWEEN TO_DATE('" + str8 + "','yyyy-MM-dd hh24:mi:ss') and TO_DATE('" + str9 + "','yyyy-MM-dd hh24:mi:ss') ";
+                }
                 if (this.chk_CX.Checked)
                 {
                     // Doubling single quotes keeps the value inside the SQL string literal. The
                     // trailing % makes this a prefix match, so a line code matches every PLINE
                     // that starts with it.
-                    str6 = this.uCmb_cx.Value.ToString().Replace("'", "''");
+                    str6 = Convert.ToString(this.uCmb_cx.Value).Replace("'", "''");
                     str11 = str11 + " AND PLINE LIKE '" + str6 + "%'";
                 }
                 if (this.chk_Stove.Checked)
@@ -137,8 +141,8 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                 // ultraGrid1_AfterRowActivate depend on this column order, where 图片描述 is index 9.
                 sql = "SELECT PLINE 产线,HEATNO 炉号,TEST_NUMBER 试样次数,TEST_RESULT 试样结果,picture 图片,REMARK 备注,RECODER 姓名,to_char(TIME_,'yyyy-mm-dd hh24:mi:ss') 时间,ISVALID,PICTURE_DESCRIBE 图片描述 FROM CXUSER.LOWPOWER_DATE@XGCXMES WHERE  " + str11;
                 set = (DataSet)ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation2", "Core.IxvoZa.Server.ZLGL.ZBS", "GetDataSet", new object[] { sql }, ref errMsg);
-                // A null result leaves the previous grid contents in place. Whatever message the
-                // call put in errMsg is not shown.
+                // A null result leaves the previous grid contents in place and shows the message the
+                // call put in errMsg.
                 if (set != null)
                 {
                     this.ultraGrid1.DataSource = set;
@@ -152,6 +156,10 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                         this.ultraGrid1.DisplayLayout.Bands[0].Columns[i].RowLayoutColumnInfo.SpanY = 1;
                         this.ultraGrid1.DisplayLayout.Bands[0].Columns[i].CellActivation = Activation.ActivateOnly;
                     }
+                }
+                else
+                {
+                    MessageBox.Show(errMsg);
                 }
             }
         }
@@ -242,7 +250,7 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                     {
                         if (dialog1.ShowDialog() == DialogResult.OK)
                         {
-                            FileStream stream = new FileStream(dialog1.FileName, FileMode.OpenOrCreate, FileAccess.Write);
+                            FileStream stream = new FileStream(dialog1.FileName, FileMode.Create, FileAccess.Write);
                             stream.Write(buffer, 0, buffer.Length);
                             stream.Close();
                             ProcessStartInfo info1 = new ProcessStartInfo(dialog1.FileName);

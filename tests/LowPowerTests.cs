@@ -39,6 +39,8 @@ public class LowPowerTests : FormTest
         OpenQueried();
         Assert.Equal(new[] { "L24101", "L24202" }, Heats());
         F<CheckBox>("chk_CX").Checked = true;
+        Tool("tlbtnQuery");
+        Assert.Equal(new[] { "L24101", "L24202" }, Heats());
         F<UltraComboEditor>("uCmb_cx").Value = "4001LGX";
         Tool("tlbtnQuery");
         Assert.Equal(new[] { "L24202" }, Heats());
@@ -109,6 +111,11 @@ public class LowPowerTests : FormTest
         Assert.Equal(Stored, File.ReadAllBytes(target));
         DoubleClick(Heat("L24202"));
         Assert.Equal("此炉没有图片！", Modal.Texts.Last());
+        // Saved over a larger file, which then holds the stored bytes alone.
+        File.WriteAllBytes(target, new byte[200]);
+        Modal.Answer(target);
+        DoubleClick(Heat("L24101"));
+        Assert.Equal(Stored, File.ReadAllBytes(target));
     }
 
     [Fact]
