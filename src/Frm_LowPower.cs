@@ -87,11 +87,11 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
             DataSet set;
             string sql = "";
             string errMsg = "";
-            string str6 = "";
-            string str7 = "";
-            string str8 = "";
-            string str9 = "";
-            string str11 = "";
+            string strLine = "";
+            string strHeatNo = "";
+            string strBegin = "";
+            string strEnd = "";
+            string strWhere = "";
             // Both dates are capped at a fixed upper bound. The capped value is written back into
             // the editor, so the user sees the adjusted date.
             if (this.uldtpBegin_Q.DateTime > new DateTime(2056, 8, 1))
@@ -114,32 +114,32 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                 // The begin day starts at 00:00:00 and the end day stops at 23:59:59, so both
                 // boundary days are included in full. Equal begin and end dates select one whole
                 // day.
-                str8 = this.uldtpBegin_Q.DateTime.ToString("yyyy-MM-dd") + " 00:00:00";
-                str9 = this.uldtpEnd_Q.DateTime.ToString("yyyy-MM-dd") + " 23:59:59";
-                str11 = " 1=1 AND ISVALID ='1' ";
+                strBegin = this.uldtpBegin_Q.DateTime.ToString("yyyy-MM-dd") + " 00:00:00";
+                strEnd = this.uldtpEnd_Q.DateTime.ToString("yyyy-MM-dd") + " 23:59:59";
+                strWhere = " 1=1 AND ISVALID ='1' ";
                 if (this.chk_Time.Checked)
                 {
-                    str11 = str11 + "AND TIME_ BETWEEN TO_DATE('" + str8 + "','yyyy-MM-dd hh24:mi:ss') and TO_DATE('" + str9 + "','yyyy-MM-dd hh24:mi:ss') ";
+                    strWhere = strWhere + "AND TIME_ BETWEEN TO_DATE('" + strBegin + "','yyyy-MM-dd hh24:mi:ss') and TO_DATE('" + strEnd + "','yyyy-MM-dd hh24:mi:ss') ";
                 }
                 if (this.chk_CX.Checked)
                 {
                     // Doubling single quotes keeps the value inside the SQL string literal. The
                     // trailing % makes this a prefix match, so a line code matches every PLINE
                     // that starts with it.
-                    str6 = Convert.ToString(this.uCmb_cx.Value).Replace("'", "''");
-                    str11 = str11 + " AND PLINE LIKE '" + str6 + "%'";
+                    strLine = Convert.ToString(this.uCmb_cx.Value).Replace("'", "''");
+                    strWhere = strWhere + " AND PLINE LIKE '" + strLine + "%'";
                 }
                 if (this.chk_Stove.Checked)
                 {
                     // The input is trimmed before escaping. An empty box with the checkbox ticked
                     // becomes LIKE '%', which matches every heat number.
-                    str7 = this.txt_Stove.Text.Trim().Replace("'", "''");
-                    str11 = str11 + " AND HEATNO LIKE '" + str7 + "%'";
+                    strHeatNo = this.txt_Stove.Text.Trim().Replace("'", "''");
+                    strWhere = strWhere + " AND HEATNO LIKE '" + strHeatNo + "%'";
                 }
                 // The Chinese aliases become the grid column keys. The lookups on 产线, 图片 and 图片描述
                 // further down depend on these names. The positional cell indexes in
                 // ultraGrid1_AfterRowActivate depend on this column order, where 图片描述 is index 9.
-                sql = "SELECT PLINE 产线,HEATNO 炉号,TEST_NUMBER 试样次数,TEST_RESULT 试样结果,picture 图片,REMARK 备注,RECODER 姓名,to_char(TIME_,'yyyy-mm-dd hh24:mi:ss') 时间,ISVALID,PICTURE_DESCRIBE 图片描述 FROM CXUSER.LOWPOWER_DATE@XGCXMES WHERE  " + str11;
+                sql = "SELECT PLINE 产线,HEATNO 炉号,TEST_NUMBER 试样次数,TEST_RESULT 试样结果,picture 图片,REMARK 备注,RECODER 姓名,to_char(TIME_,'yyyy-mm-dd hh24:mi:ss') 时间,ISVALID,PICTURE_DESCRIBE 图片描述 FROM CXUSER.LOWPOWER_DATE@XGCXMES WHERE  " + strWhere;
                 set = (DataSet)ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation2", "Core.IxvoZa.Server.ZLGL.ZBS", "GetDataSet", new object[] { sql }, ref errMsg);
                 // A null result leaves the previous grid contents in place and shows the message the
                 // call put in errMsg.
@@ -215,9 +215,9 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                     MessageBox.Show("操作失败！");
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                MessageBox.Show(exception1.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -231,33 +231,32 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
             {
                 if (this.ultraGrid1.ActiveRow != null)
                 {
-                    SaveFileDialog dialog1 = new SaveFileDialog();
-                    dialog1.Title = "低倍数据保存";
-                    dialog1.AddExtension = true;
-                    dialog1.CheckPathExists = true;
-                    dialog1.CreatePrompt = true;
-                    dialog1.DefaultExt = ".doc";
+                    SaveFileDialog dialog = new SaveFileDialog();
+                    dialog.Title = "低倍数据保存";
+                    dialog.AddExtension = true;
+                    dialog.CheckPathExists = true;
+                    dialog.CreatePrompt = true;
+                    dialog.DefaultExt = ".doc";
                     // The suggested file name comes from the description column with any directory
                     // part stripped.
-                    dialog1.FileName = Path.GetFileName(this.ultraGrid1.ActiveRow.Cells["图片描述"].Value.ToString());
+                    dialog.FileName = Path.GetFileName(this.ultraGrid1.ActiveRow.Cells["图片描述"].Value.ToString());
                     // A DBNull or non-byte value makes this cast throw. The catch below turns that
                     // into a message box.
                     byte[] buffer = (byte[])this.ultraGrid1.ActiveRow.Cells["图片"].Value;
-                    int num = buffer.Length;
                     // Zero or one byte counts as "no attachment". Only a larger buffer leads to
                     // the save dialog.
                     if (buffer.Length > 1)
                     {
-                        if (dialog1.ShowDialog() == DialogResult.OK)
+                        if (dialog.ShowDialog() == DialogResult.OK)
                         {
-                            FileStream stream = new FileStream(dialog1.FileName, FileMode.Create, FileAccess.Write);
+                            FileStream stream = new FileStream(dialog.FileName, FileMode.Create, FileAccess.Write);
                             stream.Write(buffer, 0, buffer.Length);
                             stream.Close();
-                            ProcessStartInfo info1 = new ProcessStartInfo(dialog1.FileName);
+                            ProcessStartInfo info = new ProcessStartInfo(dialog.FileName);
                             // The working directory is set to the saved file's folder before the
                             // file is opened.
-                            info1.WorkingDirectory = Path.GetDirectoryName(dialog1.FileName);
-                            Process.Start(info1);
+                            info.WorkingDirectory = Path.GetDirectoryName(dialog.FileName);
+                            Process.Start(info);
                         }
                     }
                     else
@@ -266,9 +265,9 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                     }
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                MessageBox.Show(exception1.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -289,16 +288,16 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
 
         private void btn_Select_Click(object sender, EventArgs e)
         {
-            OpenFileDialog dialog1 = new OpenFileDialog {
+            OpenFileDialog dialog = new OpenFileDialog {
                 Title = "打开文件",
                 Filter = "文件 (*.doc;*.pdf)|*.doc;*.pdf"
             };
-            if (dialog1.ShowDialog() == DialogResult.OK)
+            if (dialog.ShowDialog() == DialogResult.OK)
             {
                 // Keeps only the part after the last backslash, which is the bare file name. The
                 // full path goes into txt_Pic.
-                this.strSafeFileName = dialog1.FileName.Substring(dialog1.FileName.LastIndexOf(@"\") + 1);
-                this.txt_Pic.Text = dialog1.FileName.ToString();
+                this.strSafeFileName = dialog.FileName.Substring(dialog.FileName.LastIndexOf(@"\") + 1);
+                this.txt_Pic.Text = dialog.FileName;
             }
         }
 
@@ -306,27 +305,23 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
         {
             // The keys must match the ButtonTool keys created in InitializeComponent. A key with
             // no case here does nothing when clicked.
-            string key = e.Tool.Key;
-            if (key != null)
+            switch (e.Tool.Key)
             {
-                switch (key)
-                {
-                    case "tlbtnAdd":
-                        this.Add();
-                        return;
-                    case "tlbtnQuery":
-                        this.Query();
-                        return;
-                    case "tlbtnUpdate":
-                        this.Add();
-                        return;
-                    case "tlbtnExcel":
-                        this.ExportExcel(ref this.ultraGrid1, "低倍检验数据录入");
-                        return;
-                    case "tlbtnExit":
-                        base.Close();
-                        return;
-                }
+                case "tlbtnAdd":
+                    this.Add();
+                    break;
+                case "tlbtnQuery":
+                    this.Query();
+                    break;
+                case "tlbtnUpdate":
+                    this.Add();
+                    break;
+                case "tlbtnExcel":
+                    this.ExportExcel(ref this.ultraGrid1, "低倍检验数据录入");
+                    break;
+                case "tlbtnExit":
+                    this.Close();
+                    break;
             }
         }
 
@@ -351,31 +346,31 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                     {
                         strFileName = "未命名";
                     }
-                    SaveFileDialog dialog1 = new SaveFileDialog();
-                    dialog1.Title = "保存";
-                    dialog1.OverwritePrompt = true;
-                    dialog1.Filter = "Excel文件(*.xls)|*.xls";
-                    dialog1.AddExtension = true;
-                    dialog1.FileName = strFileName;
-                    if (dialog1.ShowDialog() == DialogResult.OK)
+                    SaveFileDialog dialog = new SaveFileDialog();
+                    dialog.Title = "保存";
+                    dialog.OverwritePrompt = true;
+                    dialog.Filter = "Excel文件(*.xls)|*.xls";
+                    dialog.AddExtension = true;
+                    dialog.FileName = strFileName;
+                    if (dialog.ShowDialog() == DialogResult.OK)
                     {
-                        strFileName = dialog1.FileName;
+                        strFileName = dialog.FileName;
                         // The export is written once, then the user is asked whether to open the
                         // file.
                         this.ultraGridExcelExporter2.Export(ultGrid, strFileName);
                         if (MessageBox.Show("数据导出成功！\r\n需要打开所导出文件吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
                             this.ultraGridExcelExporter2.Export(ultGrid, strFileName);
-                            ProcessStartInfo info1 = new ProcessStartInfo(strFileName);
-                            info1.WorkingDirectory = Path.GetDirectoryName(strFileName);
-                            Process.Start(info1);
+                            ProcessStartInfo info = new ProcessStartInfo(strFileName);
+                            info.WorkingDirectory = Path.GetDirectoryName(strFileName);
+                            Process.Start(info);
                         }
                     }
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                MessageBox.Show(exception1.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
