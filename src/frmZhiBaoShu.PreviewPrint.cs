@@ -30,23 +30,23 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                     MessageBox.Show("没有质保书可供预览！");
                     return;
                 }
-                // Cells[0] is the shipping detail record and Cells[2] the template name. If rows
+                // Cells[0] is the certificate ID and Cells[2] the template number. If rows
                 // exist but none is active, ActiveRow is null and the outer catch shows the error.
-                string shippingdetailrecord = this.ultraGrid1.ActiveRow.Cells[0].Text;
-                string templatename = this.ultraGrid1.ActiveRow.Cells[2].Text;
-                bool ishavece = false;
+                string zbsid = this.ultraGrid1.ActiveRow.Cells[0].Text;
+                string templateno = this.ultraGrid1.ActiveRow.Cells[2].Text;
+                bool hasce = false;
                 for (int i = 0; i < this.ulcmbZBSMB.Rows.Count; i++)
                 {
-                    if (this.ulcmbZBSMB.Rows[i].Cells["TBH"].Text == templatename)
+                    if (this.ulcmbZBSMB.Rows[i].Cells["TBH"].Text == templateno)
                     {
-                        // ishavece stays false when the template is not listed in the combo, and
+                        // hasce stays false when the template is not listed in the combo, and
                         // the single-layout copy is used.
-                        ishavece = this.ulcmbZBSMB.Rows[i].Cells["HASCE"].Text == "1";
+                        hasce = this.ulcmbZBSMB.Rows[i].Cells["HASCE"].Text == "1";
                         break;
                     }
                 }
                 string strCommunicationError = "";
-                object obj = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation2", "Core.IxvoZa.Server.ZLGL.ZBS_Template", "getZBS_MB_FileBytes", new object[] { templatename }, ref  strCommunicationError);
+                object obj = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation2", "Core.IxvoZa.Server.ZLGL.ZBS_Template", "getZBS_MB_FileBytes", new object[] { templateno }, ref  strCommunicationError);
                 // A null result ends the preview without any message.
                 if (obj != null)
                 {
@@ -68,7 +68,7 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                         return;
                     }
 
-                    obj = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation2", "Core.IxvoZa.Server.ZLGL.ZBS", "getZBS_DetailRec", new object[] { shippingdetailrecord }, ref  strCommunicationError);
+                    obj = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation2", "Core.IxvoZa.Server.ZLGL.ZBS", "getZBS_DetailRec", new object[] { zbsid }, ref  strCommunicationError);
                     if (obj != null)
                     {
                         System.Data.DataTable datatable = ((DataSet)obj).Tables[0];
@@ -96,36 +96,36 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                                     // The sheet count comes from the SHEETNAME of the last data
                                     // row, so rows must arrive sorted by ascending sheet number.
                                     // If a higher sheet number appears earlier, too few sheets are
-                                    // added and the later Sheets[sheetname] lookup fails.
-                                    int curshippingsheetcount = int.Parse( datatable.Rows[datatable.Rows.Count - 1]["SHEETNAME"].ToString());
-                                    if (curshippingsheetcount>sheetcount)
+                                    // added and the later Sheets[sheetno] lookup fails.
+                                    int lastsheet = int.Parse( datatable.Rows[datatable.Rows.Count - 1]["SHEETNAME"].ToString());
+                                    if (lastsheet>sheetcount)
                                     {
                                         // New sheets are always added after the current last
                                         // sheet, so the template sheets keep their positions 1..n
                                         // and the copy loops below can address them by fixed
                                         // index.
-                                        for (int i=0;i< curshippingsheetcount-sheetcount;i++)
+                                        for (int i=0;i< lastsheet-sheetcount;i++)
                                             xlWb.Sheets.Add(Missing.Value, xlWb.Sheets[xlWb.Sheets.Count], 1, Missing.Value);
                                     }
 
                                     ((Worksheet)xlWb.Sheets[1]).Activate();
                                     int srcsheet = 1;
                                     int dstsheet = 2;
-                                    int dstroll = 1;
+                                    int dststep = 1;
                                     // With HASCE set, the template holds two page layouts: sheet 1
                                     // for odd pages and sheet 2 for even pages. For 6 sheets,
                                     // sheets 3 and 5 get sheet 1 and sheets 4 and 6 get sheet 2.
                                     // Without HASCE, sheets 2..N are all copies of sheet 1.
-                                    if (ishavece)
+                                    if (hasce)
                                     {
                                         srcsheet = 2;
                                         dstsheet = 4;
-                                        dstroll = 2;
+                                        dststep = 2;
 
                                         // This loop fills the odd sheets from sheet 1, starting at
-                                        // 3 and stepping by dstroll (2). For curshippingsheetcount
+                                        // 3 and stepping by dststep (2). For lastsheet
                                         // = 6 it visits 3 and 5.
-                                        for (int i = 3; i < curshippingsheetcount + 1; i = i + dstroll)
+                                        for (int i = 3; i < lastsheet + 1; i = i + dststep)
                                         {
                                             ((Worksheet)xlWb.Sheets[1]).Cells.Copy(Missing.Value);
                                             ((Worksheet)xlWb.Sheets[i]).Paste(Missing.Value, Missing.Value);
@@ -148,7 +148,7 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                                     // property is copied from the source sheet one by one. For 6
                                     // sheets with HASCE this loop visits 4 and 6; without HASCE it
                                     // visits 2 through 6.
-                                    for (int i = dstsheet; i < curshippingsheetcount + 1; i = i + dstroll)
+                                    for (int i = dstsheet; i < lastsheet + 1; i = i + dststep)
                                     {
                                         ((Worksheet)xlWb.Sheets[srcsheet]).Cells.Copy(Missing.Value);
                                         ((Worksheet)xlWb.Sheets[i]).Paste(Missing.Value, Missing.Value);
@@ -172,11 +172,11 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                                         // SHEETNAME holds a 1-based sheet index rather than a
                                         // sheet name. A non-numeric value throws here and is
                                         // reported by the catch below.
-                                        int sheetname = int.Parse(datatable.Rows[i]["SHEETNAME"].ToString());
+                                        int sheetno = int.Parse(datatable.Rows[i]["SHEETNAME"].ToString());
                                         string sheetcolrow = datatable.Rows[i]["SHEETCOLROW"].ToString();
                                         string val = datatable.Rows[i]["VAL"].ToString();
 
-                                        Excel.Worksheet xlSht = (Excel.Worksheet)xlWb.Sheets[sheetname];
+                                        Excel.Worksheet xlSht = (Excel.Worksheet)xlWb.Sheets[sheetno];
                                         // SHEETCOLROW is used as both corners of the range, so
                                         // each data row writes exactly one cell. The value is
                                         // always written as text.
@@ -257,22 +257,22 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                     MessageBox.Show("没有质保书可供打印！");
                     return;
                 }
-                // Cells[0] is the shipping detail record and Cells[2] the template name, taken
+                // Cells[0] is the certificate ID and Cells[2] the template number, taken
                 // from the active row.
-                string shippingdetailrecord = this.ultraGrid1.ActiveRow.Cells[0].Text;
-                string templatename = this.ultraGrid1.ActiveRow.Cells[2].Text;
-                bool ishavece = false;
+                string zbsid = this.ultraGrid1.ActiveRow.Cells[0].Text;
+                string templateno = this.ultraGrid1.ActiveRow.Cells[2].Text;
+                bool hasce = false;
                 for (int i = 0; i < this.ulcmbZBSMB.Rows.Count; i++ )
                 {
-                    if (this.ulcmbZBSMB.Rows[i].Cells["TBH"].Text==templatename)
+                    if (this.ulcmbZBSMB.Rows[i].Cells["TBH"].Text==templateno)
                     {
-                        ishavece=this.ulcmbZBSMB.Rows[i].Cells["HASCE"].Text=="1";
+                        hasce=this.ulcmbZBSMB.Rows[i].Cells["HASCE"].Text=="1";
                         break;
                     }
                 }
                 string strCommunicationError = "";
 
-                object obj = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation2", "Core.IxvoZa.Server.ZLGL.ZBS_Template", "getZBS_MB_FileBytes", new object[] { templatename }, ref  strCommunicationError);
+                object obj = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation2", "Core.IxvoZa.Server.ZLGL.ZBS_Template", "getZBS_MB_FileBytes", new object[] { templateno }, ref  strCommunicationError);
                 // A null template result ends printing without a message.
                 if (obj != null)
                 {
@@ -291,7 +291,7 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                         return;
                     }
 
-                    obj = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation2", "Core.IxvoZa.Server.ZLGL.ZBS", "getZBS_DetailRec", new object[] { shippingdetailrecord }, ref  strCommunicationError);
+                    obj = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation2", "Core.IxvoZa.Server.ZLGL.ZBS", "getZBS_DetailRec", new object[] { zbsid }, ref  strCommunicationError);
                     if (obj != null)
                     {
                         System.Data.DataTable datatable = ((DataSet)obj).Tables[0];
@@ -315,24 +315,24 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                                     int sheetcount = xlWb.Sheets.Count;
                                     // Same rule as preview: the last data row must carry the
                                     // highest sheet number.
-                                    int curshippingsheetcount = int.Parse(datatable.Rows[datatable.Rows.Count - 1]["SHEETNAME"].ToString());
-                                    if (curshippingsheetcount > sheetcount)
+                                    int lastsheet = int.Parse(datatable.Rows[datatable.Rows.Count - 1]["SHEETNAME"].ToString());
+                                    if (lastsheet > sheetcount)
                                     {
-                                        for (int i = 0; i < curshippingsheetcount - sheetcount; i++)
+                                        for (int i = 0; i < lastsheet - sheetcount; i++)
                                             xlWb.Sheets.Add(Missing.Value, xlWb.Sheets[xlWb.Sheets.Count], 1, Missing.Value);
                                     }
                                     ((Worksheet)xlWb.Sheets[1]).Activate();
                                     int srcsheet = 1;
                                     int dstsheet = 2;
-                                    int dstroll = 1;
+                                    int dststep = 1;
                                     // Odd sheets 3, 5, ... copy sheet 1 and even sheets 4, 6, ...
                                     // copy sheet 2, as in preview.
-                                    if (ishavece)
+                                    if (hasce)
                                     {
                                         srcsheet = 2;
                                         dstsheet = 4;
-                                        dstroll = 2;
-                                        for (int i = 3; i < curshippingsheetcount + 1; i = i + dstroll)
+                                        dststep = 2;
+                                        for (int i = 3; i < lastsheet + 1; i = i + dststep)
                                         {
                                             ((Worksheet)xlWb.Sheets[1]).Cells.Copy(Missing.Value);
                                             ((Worksheet)xlWb.Sheets[i]).Paste(Missing.Value, Missing.Value);
@@ -352,7 +352,7 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                                     }
                                     // Page setup is copied explicitly because Paste carries only
                                     // the cell contents and formats.
-                                    for (int i = dstsheet; i < curshippingsheetcount + 1; i = i + dstroll)
+                                    for (int i = dstsheet; i < lastsheet + 1; i = i + dststep)
                                     {
                                         ((Worksheet)xlWb.Sheets[srcsheet]).Cells.Copy(Missing.Value);
                                         ((Worksheet)xlWb.Sheets[i]).Paste(Missing.Value, Missing.Value);
@@ -375,11 +375,11 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                                     {
                                         // SHEETNAME is a 1-based sheet index. A non-numeric value
                                         // throws and is reported by the inner catch.
-                                        int sheetname = int.Parse(datatable.Rows[i]["SHEETNAME"].ToString());
+                                        int sheetno = int.Parse(datatable.Rows[i]["SHEETNAME"].ToString());
                                         string sheetcolrow = datatable.Rows[i]["SHEETCOLROW"].ToString();
                                         string val = datatable.Rows[i]["VAL"].ToString();
 
-                                        Excel.Worksheet xlSht = (Excel.Worksheet)xlWb.Sheets[sheetname];
+                                        Excel.Worksheet xlSht = (Excel.Worksheet)xlWb.Sheets[sheetno];
                                         // Each data row writes one cell, and the value is written
                                         // as text.
                                         xlSht.get_Range(sheetcolrow, sheetcolrow).Value = val;
