@@ -412,38 +412,38 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                                 for (int j = 1; j < frmIE.xlWb.Sheets.Count + 1; j++)
                                 {
                                     Excel.Worksheet xlSheet0 = (Excel.Worksheet)frmIE.xlWb.Sheets[j];
-                                    this.progressBar1.Maximum += ((Excel.Worksheet)xlSheet0).UsedRange.Columns.Count * ((Excel.Worksheet)xlSheet0).UsedRange.Rows.Count;
+                                    this.progressBar1.Maximum += xlSheet0.UsedRange.Columns.Count * xlSheet0.UsedRange.Rows.Count;
                                 }
                                 this.progressBar1.Value = 0;
                                 System.Windows.Forms.Application.DoEvents();
                                 for (int j = 1; j < frmIE.xlWb.Sheets.Count + 1; j++)
                                 {
                                     Excel.Worksheet xlSheet = (Excel.Worksheet)frmIE.xlWb.Sheets[j];
-                                    for (int i = 1; i < ((Excel.Worksheet)xlSheet).UsedRange.Columns.Count + 1; i++)
+                                    for (int i = 1; i < xlSheet.UsedRange.Columns.Count + 1; i++)
                                     {
-                                        for (int i2 = 1; i2 < ((Excel.Worksheet)xlSheet).UsedRange.Rows.Count + 1; i2++)
+                                        for (int i2 = 1; i2 < xlSheet.UsedRange.Rows.Count + 1; i2++)
                                         {
-                                            Excel.Range xlRange = (Excel.Range)((Excel.Worksheet)xlSheet).UsedRange.Cells[i2, i];
+                                            Excel.Range xlRange = (Excel.Range)xlSheet.UsedRange.Cells[i2, i];
                                             // Only unlocked cells are sent, and only when their
                                             // trimmed text is non-empty and at most 100 characters
                                             // long. Locked template cells and longer text are left
                                             // out. Text is the formatted display, not the
                                             // underlying value.
-                                            if (((bool)((Excel.Range)xlRange).Locked == false) && ((((string)((Excel.Range)xlRange).Text).Trim().Length) < 101))
+                                            if (((bool)xlRange.Locked == false) && ((((string)xlRange.Text).Trim().Length) < 101))
                                             {
-                                                if (((string)((Excel.Range)xlRange).Text).Trim() != "")
+                                                if (((string)xlRange.Text).Trim() != "")
                                                 {
                                                     // The three lists are parallel: entry k in each
                                                     // holds the sheet number, the address and the value
                                                     // of the same cell. Sheet numbers are sent as
                                                     // strings, the same form in which SHEETNAME is read
                                                     // when filling.
-                                                    arrSN.Add((object)j.ToString());
+                                                    arrSN.Add(j.ToString());
                                                     // NumAddress2ExcelAddress takes the column first and
                                                     // the row second; i and i2 count from the used
                                                     // range's first cell.
-                                                    arrSCR.Add((object)NumAddress2ExcelAddress(((Excel.Worksheet)xlSheet).UsedRange.Column + i - 1, ((Excel.Worksheet)xlSheet).UsedRange.Row + i2 - 1));
-                                                    arrVal.Add((object)((string)((Excel.Range)xlRange).Text).Trim());
+                                                    arrSCR.Add(NumAddress2ExcelAddress(xlSheet.UsedRange.Column + i - 1, xlSheet.UsedRange.Row + i2 - 1));
+                                                    arrVal.Add(((string)xlRange.Text).Trim());
                                                 }
                                             }
                                             this.progressBar1.Value += 1;
