@@ -49,16 +49,16 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
             // one from the high digit. For example, 52 gives high 2, low 0, which becomes "AZ".
             if (ndLow > 0)
             {
-                addr = ((char)(((int)'A') + (ndLow - 1))).ToString();
+                addr = ((char)('A' + ndLow - 1)).ToString();
             }
             else
             {
                 ndHigh--;
-                addr = ((char)(((int)'A') + (25))).ToString();
+                addr = "Z";
             }
             if (ndHigh > 0)
             {
-                addr = ((char)(((int)'A') + (ndHigh - 1))).ToString() + addr;
+                addr = ((char)('A' + ndHigh - 1)).ToString() + addr;
             }
             return addr + rowIndex.ToString();
         }
@@ -211,8 +211,8 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
 
         private void ulcmbZBSMB_ValueChanged(object sender, EventArgs e)
         {
-            DataTable dtable1 = new DataTable();
-            string ztstr2 = "";
+            DataTable dtExpired = new DataTable();
+            string strTBH = "";
 
             try
             {
@@ -221,14 +221,14 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
 
                 if (objT != null)
                 {
-                    dtable1 = ((DataSet)objT).Tables[0];
-                    for (int i = 0; i < dtable1.Rows.Count; i++)
+                    dtExpired = ((DataSet)objT).Tables[0];
+                    for (int i = 0; i < dtExpired.Rows.Count; i++)
                     {
-                        // After the loop, ztstr2 holds either the matching TBH or the last row's
+                        // After the loop, strTBH holds either the matching TBH or the last row's
                         // TBH. The comparison below relies on that to decide whether a match was
                         // found.
-                        ztstr2 = dtable1.Rows[i]["TBH"].ToString();
-                        if (Convert.ToString(this.ulcmbZBSMB.Value) == ztstr2)
+                        strTBH = dtExpired.Rows[i]["TBH"].ToString();
+                        if (Convert.ToString(this.ulcmbZBSMB.Value) == strTBH)
                         {
                             label2.Text = "模板已失效";
                             label2.BackColor = System.Drawing.Color.Blue;
@@ -236,7 +236,7 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
                         }
                     }
                     // No match, including an empty list, clears the expired-template flag.
-                    if (Convert.ToString(this.ulcmbZBSMB.Value) != ztstr2)
+                    if (Convert.ToString(this.ulcmbZBSMB.Value) != strTBH)
                     {
                         label2.Text = "";
                         label2.BackColor = System.Drawing.Color.Gray;
@@ -291,10 +291,8 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
             // the server receives the rest as empty strings.
             string strBeginTime = "";
             string strEndTime = "";
-            string strSendID = strBeginTime;
-            string strPactNo = strBeginTime;
-            strEndTime = strBeginTime;
-            strBeginTime = strEndTime;
+            string strSendID = "";
+            string strPactNo = "";
 
             string strWhere = "";
             if (this.rdbthSendTime.Checked)
