@@ -20,7 +20,7 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
         /// <summary>
         /// 质保书预览
         /// </summary>
-        private void previewXSL()
+        private void previewXLS()
         {
 
             try
@@ -248,7 +248,7 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
         /// <summary>
         /// 打印质保书
         /// </summary>
-        private void printXSL()
+        private void printXLS()
         {
             try
             {

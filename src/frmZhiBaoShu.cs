@@ -57,11 +57,11 @@ namespace Core.IxvoZa.Client.Zlgl.Zbs
 						break;
 
 					case "tlbtnPreview":
-						this.previewXSL();
+						this.previewXLS();
 
 						break;
 					case "tlbtnPrint":
-						this.printXSL();
+						this.printXLS();
 						break;
                     case"tlbtnAudit":
                         this.doAudit();
