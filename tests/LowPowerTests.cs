@@ -1,4 +1,4 @@
-// 低倍 screen: one test a job.
+// 低倍 screen: a test for each thing a user does on it.
 using System;
 using System.Data;
 using System.IO;

@@ -1,4 +1,4 @@
-// 质保书 screen (line HB1 unless said): one test a job, then the rules and branches the jobs rest on.
+// 质保书 screen (line HB1 unless said): a test for each thing a user does on it, then the rules and branches those rest on.
 using System;
 using System.IO;
 using System.Linq;
